@@ -1,0 +1,11 @@
+namespace DataAccessLayer.Utils
+{
+    public enum InstrumentType
+    {
+        CONTRACT,
+        SPREAD,
+        COMMODITY,
+        FX
+    }
+
+}
