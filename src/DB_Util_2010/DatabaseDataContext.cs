@@ -1,5 +1,4 @@
-using TradingLib;
-using TradingLib.Framework;
+using DataAccessLayer.ReferenceDB;
 using DataAccessLayer;
 using System.Data.Linq;
 using DataAccessLayer.Utils;

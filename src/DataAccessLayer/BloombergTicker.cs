@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using TradingLib;
 
 namespace DataAccessLayer.Utils
 {
@@ -83,9 +82,9 @@ namespace DataAccessLayer.Utils
             {
                 this.SpreadTicker = ticker;
                 this.Commodity = spread.Leg1.Commodity;
-                ticker = spread.Leg1.Instrument;
-                this.FirstLeg = new BloombergTicker(spread.Leg1.Instrument);
-                this.SecondLeg = spread.Leg2.Instrument;
+                ticker = spread.Leg1.ContractString;
+                this.FirstLeg = new BloombergTicker(spread.Leg1.ContractString);
+                this.SecondLeg = spread.Leg2.ContractString;
                 this.Month = this.FirstLeg.Month;
                 this.Year = this.FirstLeg.Year;
             }

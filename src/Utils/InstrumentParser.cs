@@ -21,11 +21,13 @@ namespace DataAccessLayer.Utils
             {
                 Type = InstrumentType.SPREAD;
                 this.Spread = new Spread(Instrument);
+                this.Commodity = this.Spread.Commodity;
             }
             else
             {
                 Type = InstrumentType.CONTRACT;
                 this.Contract = new Contract(Instrument);
+                this.Commodity = this.Contract.Commodity;
             }
         }
         
@@ -39,6 +41,11 @@ namespace DataAccessLayer.Utils
         {
             CommodityString = commo;
         }
+
+        public static implicit operator string(Commodity commodity)
+        {
+            return commodity.CommodityString;
+        }
     }
     public class Spread
     {
@@ -46,14 +53,23 @@ namespace DataAccessLayer.Utils
         public Contract Leg1 { get; set; }
         public Contract Leg2 { get; set; }
         public Commodity Commodity { get; set; }
+        public bool IsValid { get; private set; }
 
         public Spread(string spread)
+            : this(spread, '-')
+        {
+        }
+
+        public Spread(string spread, char separator)
         {
             SpreadString = spread;
-            string[] split = SpreadString.Split('-');
+            string[] split = SpreadString.Split(separator);
+            if (split.Length < 2)
+                return;
             Leg1 = new Contract(split[0].Trim());
             Leg2 = new Contract(split[1].Trim());
             this.Commodity = Leg1.Commodity;
+            IsValid = Leg1.IsValid && Leg2.IsValid;
         }
     }
     public class Contract
@@ -63,10 +79,13 @@ namespace DataAccessLayer.Utils
         public string Extension { get; set; }
         public int Year { get; set; }
         public string ContractString { get; set; }
+        public bool IsValid { get; private set; }
 
         public Contract(string contract)
         {
             ContractString = contract.Trim();
+            try
+            {
             string[] keywords ={"comdty","curncy","index","equity"};
             string half = "";
             if (keywords.Where(p => ContractString.ToLower().Contains(p)).Count() > 0)
@@ -93,7 +112,12 @@ namespace DataAccessLayer.Utils
             string month = half.Substring(half.Length - 1);
             Month = month;
             Commodity = new Commodity(half.Substring(0,half.Length-1));
-
+            IsValid = true;
+            }
+            catch
+            {
+                IsValid = false;
+            }
         }
         public string ToSingleDigitContract()
         {

@@ -5,7 +5,6 @@ using DataAccessLayer.TradingDB;
 using MySql.Data.MySqlClient;
 using System.Data;
 using MySql.Data.Types;
-using TradingLib;
 
 
 namespace DataAccessLayer.Utils
@@ -216,7 +215,7 @@ namespace DataAccessLayer.Utils
         {
             ReferenceDB.ReferenceDataClassesDataContext refdb = new ReferenceDB.ReferenceDataClassesDataContext();
             List<string> baskets = new List<string>();
-            InstrumentClass ic = new InstrumentClass(contract);
+            InstrumentParser ic = new InstrumentParser(contract);
             string sector = (from p in refdb.CommodityRefs
                              where p.commodity == ic.Commodity
                              select p.sector).FirstOrDefault().ToString();
@@ -234,7 +233,7 @@ namespace DataAccessLayer.Utils
         }
         public static List<string> GetCommodityConstraintList(string contract)
         {
-            InstrumentClass ic = new InstrumentClass(contract);
+            InstrumentParser ic = new InstrumentParser(contract);
             List<string> baskets = new List<string>();
             TradingDataClassesDataContext db = new TradingDataClassesDataContext();
             var bquery = from p in db.BasketConfigs

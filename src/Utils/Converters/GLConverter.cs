@@ -1,6 +1,4 @@
 using System;
-using WellatorHistoric;
-using TradingLib.Enums;
 
 namespace DataAccessLayer.Utils.Converters
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using DataAccessLayer.ReferenceDB;
-using Common.CommoditiesGLMapping;
 
 namespace DataAccessLayer.Utils.Converters
 {
