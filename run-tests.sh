@@ -1,5 +1,6 @@
 #!/usr/bin/env bash
-# Installs what is missing, builds the library and its tests, and runs them under Mono.
+# Installs what is missing, builds the library, its tests and the SQL Server stand-in, starts the stand-in,
+# and runs all the tests under Mono.
 set -euo pipefail
 cd "$(dirname "$0")"
 
@@ -11,5 +12,15 @@ if [ ${#need[@]} -gt 0 ]; then
     DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 
-dotnet build tests/DataAccessLayer.Tests -nologo -v q
-mono tests/DataAccessLayer.Tests/bin/Debug/net48/DataAccessLayer.Tests.exe
+dotnet build stubs/SqlServerStandIn -nologo -v q -clp:ErrorsOnly
+dotnet build tests/DataAccessLayer.Tests -nologo -v q -clp:ErrorsOnly
+
+# SQL Server stand-in on 127.0.0.1:1433, with fresh databases made from db/*.sql
+data=$(mktemp -d)
+dotnet stubs/SqlServerStandIn/bin/Debug/net10.0/SqlServerStandIn.dll --schema db --data "$data" > "$data/standin.log" 2>&1 &
+standin=$!
+trap 'kill $standin 2>/dev/null; rm -rf "$data"' EXIT
+for i in $(seq 50); do (echo > /dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 0.2; done
+
+cd tests/DataAccessLayer.Tests/bin/Debug/net48
+mono DataAccessLayer.Tests.exe

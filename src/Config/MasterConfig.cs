@@ -28,7 +28,7 @@ namespace DataAccessLayer.Config
         private void ReadFile()
         {
 
-            string filePath = @"\\203.0.113.10\Public\Libs\.4E.config";
+            string filePath = Properties.Settings.Default.MasterConfigPath;
             string[] lines = File.ReadAllLines(filePath);
 
             foreach (string line in lines)

@@ -62,5 +62,14 @@ namespace DataAccessLayer.Properties {
                 return ((string)(this["referenceConnectionString"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("\\\\203.0.113.10\\Public\\Libs\\.4E.config")]
+        public string MasterConfigPath {
+            get {
+                return ((string)(this["MasterConfigPath"]));
+            }
+        }
     }
 }

@@ -1,0 +1,2 @@
+-- Schema of the securities database (T-SQL). It holds one price table per security and field,
+-- [<SECURITY>_<field>] (contract, cdate, val), created by whoever loads the prices.

@@ -1,0 +1,23 @@
+using System.Data.SqlClient;
+using Xunit;
+
+[assembly: CollectionBehavior(CollectionBehavior.CollectionPerAssembly)]
+
+namespace DataAccessLayer.Tests
+{
+    // Raw access to the SQL Server stand-in, for rows that the library only reads.
+    static class Db
+    {
+        public static void Exec(string database, string sql, params object[] args)
+        {
+            using (var connection = new SqlConnection("Data Source=127.0.0.1;Initial Catalog=" + database + ";User ID=tests;Password=tests"))
+            {
+                connection.Open();
+                var command = new SqlCommand(sql, connection);
+                for (int i = 0; i < args.Length; i++)
+                    command.Parameters.AddWithValue("@" + i, args[i]);
+                command.ExecuteNonQuery();
+            }
+        }
+    }
+}
