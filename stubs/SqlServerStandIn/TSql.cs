@@ -56,7 +56,7 @@ static class TSql
     public static string Translate(string sql)
     {
         sql = Regex.Replace(sql, @"\[dbo\]\.|\bdbo\.", "", RegexOptions.IgnoreCase);
-        sql = Regex.Replace(sql, @"\bN'", "'");
+        sql = DropUnicodePrefix(sql);
         sql = Regex.Replace(sql, @"\b(\[?\w+\]?)\s+int\s+IDENTITY\s*(\(\s*\d+\s*,\s*\d+\s*\))?", "$1 INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
         sql = Regex.Replace(sql, @"\((MAX)\)", "", RegexOptions.IgnoreCase);
         sql = Regex.Replace(sql, @"\b(NON)?CLUSTERED\b", "", RegexOptions.IgnoreCase);
@@ -98,6 +98,22 @@ static class TSql
             m = Regex.Match(sql, @"\bCONVERT\s*\(\s*(\w+)(\s*\([^)]*\))?\s*,", RegexOptions.IgnoreCase);
         }
         return sql;
+    }
+
+    // N'text' -> 'text', outside string literals only
+    static string DropUnicodePrefix(string sql)
+    {
+        var result = new StringBuilder();
+        bool inString = false;
+        for (int i = 0; i < sql.Length; i++)
+        {
+            char c = sql[i];
+            if (!inString && (c == 'N' || c == 'n') && i + 1 < sql.Length && sql[i + 1] == '\'' && (i == 0 || !char.IsLetterOrDigit(sql[i - 1]) && sql[i - 1] != '_'))
+                continue;
+            if (c == '\'') inString = !inString;
+            result.Append(c);
+        }
+        return result.ToString();
     }
 
     // CHARINDEX(find, text) -> instr(text, find)
