@@ -44,7 +44,7 @@ namespace DataAccessLayer.Utils
 
         public static implicit operator string(Commodity commodity)
         {
-            return commodity.CommodityString;
+            return commodity == null ? null : commodity.CommodityString;
         }
     }
     public class Spread
