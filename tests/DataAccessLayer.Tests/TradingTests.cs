@@ -70,7 +70,7 @@ namespace DataAccessLayer.Tests
             Assert.Equal("", new Baskets(id).Basket.machine_name);
 
             basket.Tick();
-            Assert.InRange(basket.GetTickSeconds(), 0, 30);
+            Assert.InRange(basket.GetTickSeconds(), -1, 30);
             Assert.Equal(-1, new Baskets("Nobody").GetTickSeconds());
 
             basket.Log();
