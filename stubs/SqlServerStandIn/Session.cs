@@ -11,7 +11,7 @@ namespace SqlServerStandIn;
 class Session
 {
     const byte SQLBatch = 0x01, RPC = 0x03, Reply = 0x04, Attention = 0x06, Login7 = 0x10, TransactionManager = 0x0E, PreLogin = 0x12;
-    static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
+    public static readonly byte[] Collation = { 0x09, 0x04, 0xD0, 0x00, 0x34 };
 
     readonly TcpClient _client;
     readonly NetworkStream _stream;
@@ -186,7 +186,7 @@ class Session
         int start = SkipAllHeaders(m);
         string sql = Encoding.Unicode.GetString(m, start, m.Length - start);
         var w = new TokenWriter();
-        Execute(sql, new List<SqliteParameter>(), w, false);
+        Execute(sql, new List<(string Name, object Value)>(), w, false);
         Send(w);
     }
 
@@ -207,8 +207,7 @@ class Session
         if (proc == "#10" || proc.Equals("sp_executesql", StringComparison.OrdinalIgnoreCase))
         {
             string sql = (string)parameters[0].Value;
-            var bound = parameters.Skip(2).Select(p => new SqliteParameter(p.Name, p.Value ?? DBNull.Value)).ToList();
-            Execute(sql, bound, w, true);
+            Execute(sql, parameters.Skip(2).ToList(), w, true);
         }
         else
         {
@@ -231,25 +230,20 @@ class Session
                 w.EnvChangeBytes(8, descriptor, new byte[0]);
                 break;
             case 7: // commit
-                _transaction?.Commit();
-                _transaction?.Dispose();
-                _transaction = null;
-                w.EnvChangeBytes(9, new byte[0], descriptor);
-                break;
             case 8: // rollback
-                _transaction?.Rollback();
+                if (request == 7) _transaction?.Commit(); else _transaction?.Rollback();
                 _transaction?.Dispose();
                 _transaction = null;
-                w.EnvChangeBytes(10, new byte[0], descriptor);
+                w.EnvChangeBytes(request == 7 ? 9 : 10, new byte[0], descriptor);
                 break;
         }
         w.Done(0xFD, 0, 0, 0);
         Send(w);
     }
 
-    void Execute(string tsql, List<SqliteParameter> parameters, TokenWriter w, bool inProc)
+    void Execute(string tsql, List<(string Name, object Value)> parameters, TokenWriter w, bool inProc)
     {
-        if (Program.Log) Console.Error.WriteLine("[" + _database + "] " + tsql + " | " + string.Join(", ", parameters.Select(p => p.ParameterName + "=" + p.Value)));
+        if (Program.Log) Console.Error.WriteLine("[" + _database + "] " + tsql + " | " + string.Join(", ", parameters.Select(p => p.Name + "=" + p.Value)));
         byte doneToken = inProc ? (byte)0xFF : (byte)0xFD;
         List<string> statements = TSql.SplitBatch(tsql);
         bool failed = false;
@@ -280,7 +274,7 @@ class Session
             w.Done(0xFD, 0, 0, 0);
     }
 
-    void ExecuteStatement(string statement, List<SqliteParameter> parameters, TokenWriter result, byte doneToken, int more)
+    void ExecuteStatement(string statement, List<(string Name, object Value)> parameters, TokenWriter result, byte doneToken, int more)
     {
         var w = new TokenWriter();
         string verb = statement.TrimStart().Split(' ', '\n', '\t', '\r', '(')[0].ToUpperInvariant();
@@ -288,8 +282,8 @@ class Session
         cmd.Transaction = _transaction;
         cmd.CommandText = TSql.Translate(statement);
         foreach (var p in parameters)
-            if (cmd.CommandText.Contains(p.ParameterName, StringComparison.OrdinalIgnoreCase))
-                cmd.Parameters.Add(new SqliteParameter(p.ParameterName, p.Value));
+            if (cmd.CommandText.Contains(p.Name, StringComparison.OrdinalIgnoreCase))
+                cmd.Parameters.Add(new SqliteParameter(p.Name, p.Value ?? DBNull.Value));
         using var reader = cmd.ExecuteReader();
         if (reader.FieldCount > 0)
         {

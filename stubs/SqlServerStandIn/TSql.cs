@@ -74,14 +74,14 @@ static class TSql
         return sql;
     }
 
-    // CONVERT(Type, expr) -> CAST(expr AS affinity), or date(expr) for Date.
+    // CONVERT(Type, expr) -> CAST(expr AS affinity), or the date part of the text for Date.
     static string RewriteConvert(string sql)
     {
         var m = Regex.Match(sql, @"\bCONVERT\s*\(\s*(\w+)(\s*\([^)]*\))?\s*,", RegexOptions.IgnoreCase);
         while (m.Success)
         {
             int start = m.Index + m.Length;
-            int end = MatchingParen(sql, m.Index + sql.Substring(m.Index).IndexOf('('));
+            int end = MatchingParen(sql, sql.IndexOf('(', m.Index));
             string expr = sql.Substring(start, end - start);
             int style = TopLevelComma(expr);
             if (style >= 0) expr = expr.Substring(0, style);
@@ -165,17 +165,10 @@ static class TSql
 
     static int MatchingParen(string sql, int open)
     {
-        int depth = 0;
-        bool inString = false;
-        for (int i = open; i < sql.Length; i++)
-        {
-            char c = sql[i];
-            if (c == '\'') inString = !inString;
-            else if (inString) continue;
-            else if (c == '(') depth++;
-            else if (c == ')' && --depth == 0) return i;
-        }
-        throw new FormatException("Unbalanced parenthesis in: " + sql);
+        int end = ScopeEnd(sql, open + 1);
+        if (end >= sql.Length || sql[end] != ')')
+            throw new FormatException("Unbalanced parenthesis in: " + sql);
+        return end;
     }
 
     static int TopLevelComma(string expr)

@@ -93,6 +93,7 @@ class Column
         var m = Regex.Match(t, @"^(\w+)\s*(\(\s*(\d+)\s*(,\s*(\d+))?\s*\))?");
         string baseType = m.Success ? m.Groups[1].Value : "";
         object sample = values.FirstOrDefault(v => v != null && v != DBNull.Value);
+        string integerKind = values.All(v => !(v is long l) || (l >= int.MinValue && l <= int.MaxValue)) ? "int" : "bigint";
         switch (baseType)
         {
             case "int": case "smallint": case "tinyint": case "bigint": case "bit": case "uniqueidentifier":
@@ -100,7 +101,7 @@ class Column
                 c._kind = baseType == "smalldatetime" ? "datetime" : baseType;
                 break;
             case "integer":
-                c._kind = values.All(v => !(v is long l) || (l >= int.MinValue && l <= int.MaxValue)) ? "int" : "bigint";
+                c._kind = integerKind;
                 break;
             case "decimal": case "numeric":
                 c._kind = "decimal";
@@ -120,7 +121,7 @@ class Column
             default: // no declared type (an expression), or SQLite's own storage class
                 c._kind = sample switch
                 {
-                    long _ => values.All(v => !(v is long l) || (l >= int.MinValue && l <= int.MaxValue)) ? "int" : "bigint",
+                    long _ => integerKind,
                     double _ => "float",
                     byte[] _ => "binary",
                     _ => "string",
@@ -150,7 +151,7 @@ class Column
             default:
                 w.Byte(0xE7);
                 w.UInt16(_max ? 0xFFFF : 8000);
-                w.Bytes(new byte[] { 0x09, 0x04, 0xD0, 0x00, 0x34 });
+                w.Bytes(Session.Collation);
                 break;
         }
     }

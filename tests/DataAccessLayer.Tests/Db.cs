@@ -27,11 +27,17 @@ namespace DataAccessLayer.Tests
     // Raw access to MariaDB as root, for rows that the library only reads.
     static class My
     {
+        static global::MySql.Data.MySqlClient.MySqlConnection Open(string database)
+        {
+            var connection = new global::MySql.Data.MySqlClient.MySqlConnection("SERVER=127.0.0.1;DATABASE=" + database + ";UID=root;PASSWORD=DB_PASSWORD;");
+            connection.Open();
+            return connection;
+        }
+
         public static void Exec(string database, string sql, params object[] args)
         {
-            using (var connection = new global::MySql.Data.MySqlClient.MySqlConnection("SERVER=127.0.0.1;DATABASE=" + database + ";UID=root;PASSWORD=DB_PASSWORD;"))
+            using (var connection = Open(database))
             {
-                connection.Open();
                 var command = new global::MySql.Data.MySqlClient.MySqlCommand(sql, connection);
                 for (int i = 0; i < args.Length; i++)
                     command.Parameters.AddWithValue("@" + i, args[i]);
@@ -41,11 +47,8 @@ namespace DataAccessLayer.Tests
 
         public static object Scalar(string database, string sql)
         {
-            using (var connection = new global::MySql.Data.MySqlClient.MySqlConnection("SERVER=127.0.0.1;DATABASE=" + database + ";UID=root;PASSWORD=DB_PASSWORD;"))
-            {
-                connection.Open();
+            using (var connection = Open(database))
                 return new global::MySql.Data.MySqlClient.MySqlCommand(sql, connection).ExecuteScalar();
-            }
         }
     }
 }
