@@ -48,6 +48,7 @@ namespace DataAccessLayer.Tests
             Assert.Equal(new DateTime(2024, 3, 18), weekend.NextBusinessDay);
             Assert.Equal("CLK4", weekend.TradingContract);
             Assert.Equal("CLG5", new ContractPillar("CL", 2, new DateTime(2024, 11, 29)).TradingContract);
+            Assert.Equal("CLG7", new ContractPillar("CL", 1, new DateTime(2026, 12, 17)).TradingContract);
         }
 
         [Fact]

@@ -94,6 +94,9 @@ namespace DataAccessLayer.Tests
             ctx.StrategyContracts.InsertOnSubmit(new StrategyContract { contractAllocID = Guid.NewGuid(), commodity = "NG", maturity = "NGZ4" });
             ctx.SubmitChanges();
             ConnectionHandler handler = Open("tradingDB_flat");
+            My.Exec("tradingDB_flat", "DELETE FROM logs");
+            Assert.Equal(DateTime.MinValue, DataLogger.GetLastWrite(handler));
+            Assert.True(DataLogger.BeepAlert(handler));
             DataLogger.Log(handler, "127.0.0.1");
 
             Quote("NGZ4", T1, 3.1).Save(handler, DateModes.MANUAL);

@@ -57,7 +57,7 @@ namespace DataAccessLayer.MySql
             MySqlCommand command = handler.Connection.CreateCommand();
             command.CommandText = "SELECT MAX(LastWrite) FROM logs";
             var x = command.ExecuteScalar();
-            if (x == null) return DateTime.MinValue;
+            if (x == null || x.Equals(DBNull.Value)) return DateTime.MinValue;
             return Convert.ToDateTime(x);
         }
 

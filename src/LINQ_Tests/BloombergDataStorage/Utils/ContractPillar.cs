@@ -40,6 +40,7 @@ namespace DataAccessLayer.Utils
 
             int month = NextBusinessDay.Month;
             int year = Convert.ToInt32(NextBusinessDay.Year.ToString().Substring(NextBusinessDay.Year.ToString().Length - 1)); //keeps only the last digit of the year
+            if (month - offset == 12) { month -= 12; year++; } //after December comes January of the next year
 
             TradingContract = commodity + letter[month - offset] + (year + Convert.ToInt32((years[month - offset].ToString())));
         }
