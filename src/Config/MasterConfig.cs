@@ -41,7 +41,8 @@ namespace DataAccessLayer.Config
                 }
 
                 // Split the line and trim the values
-                string[] split = line.Split('=');
+                string[] split = line.Split(new[] { '=' }, 2);
+                if (split.Length < 2) continue;
                 string clé = split[0].ToString().Trim();
                 string valeur = split[1].ToString().Trim().Replace("\"", "");
 

@@ -89,7 +89,7 @@ namespace DataAccessLayer.MySql
                     Date = reader.GetDateTime("Date"),
                     Bid = reader.GetDouble("Bid"),
                     Ask = reader.GetDouble("Ask"),
-                    Last = reader.GetDouble("Last"),
+                    Last = reader.IsDBNull(reader.GetOrdinal("Last")) ? (double?)null : reader.GetDouble("Last"),
                     Volume = reader.GetDouble("Volume")
                 };
                 list.Add(cData);
@@ -122,7 +122,7 @@ namespace DataAccessLayer.MySql
                     Date = reader.GetDateTime("Date"),
                     Bid = reader.GetDouble("Bid"),
                     Ask = reader.GetDouble("Ask"),
-                    Last = reader.GetDouble("Last"),
+                    Last = reader.IsDBNull(reader.GetOrdinal("Last")) ? (double?)null : reader.GetDouble("Last"),
                     Volume = reader.GetDouble("Volume")
                 };
                 list.Add(cData);

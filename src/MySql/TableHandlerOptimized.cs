@@ -131,7 +131,7 @@ namespace DataAccessLayer.MySql
                     Date = resultUI.GetDateTime("Date"),
                     Bid = resultUI.GetDouble("Bid"),
                     Ask = resultUI.GetDouble("Ask"),
-                    Last = resultUI.GetDouble("Last"),
+                    Last = resultUI.IsDBNull(resultUI.GetOrdinal("Last")) ? (double?)null : resultUI.GetDouble("Last"),
                     Volume = resultUI.GetDouble("Volume"),
                 };
                 datas.Add(data);
@@ -160,7 +160,7 @@ namespace DataAccessLayer.MySql
                     Date = resultUI.GetDateTime("Date"),
                     Bid = resultUI.GetDouble("Bid"),
                     Ask = resultUI.GetDouble("Ask"),
-                    Last = resultUI.GetDouble("Last"),
+                    Last = resultUI.IsDBNull(resultUI.GetOrdinal("Last")) ? (double?)null : resultUI.GetDouble("Last"),
                     Volume = resultUI.GetDouble("Volume"),
                 };
                 datas.Add(data);

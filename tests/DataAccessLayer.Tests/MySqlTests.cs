@@ -31,6 +31,8 @@ namespace DataAccessLayer.Tests
         public void QuotesAreSavedAndReadInEachLayout(string database, DBModes mode)
         {
             ConnectionHandler handler = Open(database);
+            handler.Restart();
+            handler.Open();
             Assert.Equal(mode, handler.DBMode);
             Quote("CLZ4 Comdty", T1, 70.1).Save(handler, DateModes.MANUAL);
             Quote("CLZ4 Comdty", T2, 70.3).Save(handler, DateModes.MANUAL);
@@ -45,6 +47,9 @@ namespace DataAccessLayer.Tests
             Assert.True((DateTime.Now - last[0].Date).Duration() < TimeSpan.FromMinutes(1));
             Assert.Equal(70.6, CommodityData.GetLast(handler, "CLZ4 Comdty", "Last"), 6);
             Assert.Contains("CLZ4 Comdty", CommodityData.GetContracts(handler));
+
+            new CommodityData { BloomBerg = "NGZ4 Comdty", Date = T1, Bid = 3.1, Ask = 3.2, Volume = 5 }.Save(handler, DateModes.MANUAL);
+            Assert.All(CommodityData.GetCommodityData(handler, "NGZ4 Comdty", T1, T2).Concat(CommodityData.GetCommodityData(handler, "NGZ4 Comdty", 1)), q => Assert.Null(q.Last));
             handler.Close();
         }
 
@@ -54,10 +59,12 @@ namespace DataAccessLayer.Tests
             using (var connection = new MySqlConnection("SERVER=127.0.0.1;DATABASE=tradingDB_flat;UID=db_user;PASSWORD=<password>;"))
             {
                 connection.Open();
-                TableHandlerFactory.GetHandler(DBModes.FLAT).Insert(connection, new List<CommodityData> { Quote("COF5 Comdty", T1, 74.1), Quote("COF5 Comdty", T2, 74.2) }, DateModes.MANUAL);
+                TableHandlerFactory.GetHandler(DBModes.FLAT).Insert(connection, new List<CommodityData> { Quote("COF5 Comdty", T1, 74.1), Quote("COF5 Comdty", T2, 74.2), new CommodityData { BloomBerg = "COF5 Comdty", Date = T2.AddSeconds(5), Bid = 74.3, Ask = 74.5, Volume = 100 } }, DateModes.MANUAL);
             }
             ConnectionHandler handler = Open("tradingDB_flat");
-            Assert.Equal(new[] { 74.2, 74.1 }, CommodityData.GetCommodityData(handler, "COF5 Comdty", 5).Select(q => q.Bid));
+            List<CommodityData> quotes = CommodityData.GetCommodityData(handler, "COF5 Comdty", 5);
+            Assert.Equal(new[] { 74.3, 74.2, 74.1 }, quotes.Select(q => q.Bid));
+            Assert.Null(quotes[0].Last);
         }
 
         [Fact]

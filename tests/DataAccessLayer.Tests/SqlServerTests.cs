@@ -44,7 +44,8 @@ namespace DataAccessLayer.Tests
             Assert.Equal(new[] { "CL", "GC" }, Universe.GetCommodityList("carry"));
             Assert.Equal(new[] { "GC" }, Universe.GetCommodityList("trend", persistant: true));
             Assert.Equal(new[] { "CL Comdty", "GC Comdty" }, Universe.GetCommodityList("any", false, true));
-            Assert.Equal(new[] { "SP Index" }, Universe.GetCommodityList("none"));
+            Assert.Equal(new[] { "SP" }, Universe.GetCommodityList("none"));
+            Assert.Equal(new[] { "CL", "SP" }, Universe.GetCommodityList("none", persistant: true));
             Assert.Equal(new[] { "CL01(1),CL02(1)", "GC_A(1):H,M" }, Universe.GetComponentsList("carry"));
             Assert.Equal(new[] { "SP" }, Universe.GetBBList("none"));
             Assert.Equal(new[] { "CL", "GC" }, Universe.GetBBList("any"));
@@ -69,6 +70,7 @@ namespace DataAccessLayer.Tests
 
             Assert.Equal("127.0.0.1", config.Get(".CONFIG4E_DB_REFERENCE_IP"));
             Assert.Equal("first", config.Get(".DUPLICATE"));
+            Assert.Equal("a=b", config.Get(".WITH_EQUALS"));
             Assert.Null(config.Get("indented"));
             Assert.Null(config.Get("# commented"));
             Assert.Null(config.Get(".MISSING"));

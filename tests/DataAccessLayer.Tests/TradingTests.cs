@@ -51,6 +51,11 @@ namespace DataAccessLayer.Tests
             Assert.Equal("blue", new Baskets(id).Basket.color);
             Assert.Equal(new[] { "Alpha" }, Baskets.GetBasketList());
 
+            var renamed = new Baskets(id);
+            renamed.Basket.name = "Omega";
+            renamed.Save();
+            Assert.Equal(new[] { "Omega" }, Baskets.GetBasketList());
+
             new Baskets(id).Delete();
             Assert.Empty(Baskets.GetBasketList());
         }
@@ -84,6 +89,9 @@ namespace DataAccessLayer.Tests
             ClearBaskets();
             Guid energy = NewBasket("Energy", "CL,CO", "Energy");
             NewBasket("Metals", "LA", "Metals");
+            var blank = new Baskets();
+            blank.Basket.name = "Blank";
+            blank.Save();
             new BasketTradeMap(energy, Guid.NewGuid());
             new BasketTradeMap(energy, Guid.NewGuid(), DateTime.Today.AddDays(-3));
 
@@ -93,6 +101,7 @@ namespace DataAccessLayer.Tests
             Assert.Equal(new[] { "Energy" }, Baskets.GetCommodityConstraintList("CLZ4"));
             Assert.Equal(new[] { "Energy" }, Baskets.GetAccountConstraintList("CLZ4"));
             Assert.Empty(Baskets.GetCommodityConstraintList("NGZ4"));
+            Assert.Empty(Baskets.GetAccountConstraintList("NGZ4"));
         }
 
         [Fact]

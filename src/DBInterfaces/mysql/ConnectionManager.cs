@@ -113,6 +113,7 @@ namespace DataAccessLayer.MySql
             catch { }
 
             this.Connection = null;
+            this.SetupConnection();
 
         }
 

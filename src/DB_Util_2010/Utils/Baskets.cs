@@ -153,7 +153,8 @@ namespace DataAccessLayer.Utils
         public void Save()
         {
             TradingDataClassesDataContext db = new TradingDataClassesDataContext();
-            BasketConfig basket = db.BasketConfigs.Where(p => p.name == this.Basket.name).FirstOrDefault();
+            BasketConfig basket = db.BasketConfigs.Where(p => p.basket_id == this.Basket.basket_id && p.basket_id != Guid.Empty).FirstOrDefault()
+                ?? db.BasketConfigs.Where(p => p.name == this.Basket.name).FirstOrDefault();
 
             if (basket == null)
             {
@@ -218,14 +219,14 @@ namespace DataAccessLayer.Utils
             InstrumentParser ic = new InstrumentParser(contract);
             string sector = (from p in refdb.CommodityRefs
                              where p.commodity == ic.Commodity
-                             select p.sector).FirstOrDefault().ToString();
+                             select p.sector).FirstOrDefault()?.ToString();
             TradingDataClassesDataContext db = new TradingDataClassesDataContext();
             var bquery = from p in db.BasketConfigs
                          select p;
 
             foreach (var basket in bquery)
             {
-                if (basket.account_constraint.Split(',').ToList().Contains(sector))
+                if ((basket.account_constraint ?? "").Split(',').ToList().Contains(sector))
                     baskets.Add(basket.name);
             }
 
@@ -240,7 +241,7 @@ namespace DataAccessLayer.Utils
                          select p;
             foreach (var basket in bquery)
             {
-                if (basket.commo_constraint.Split(',').ToList().Contains(ic.Commodity))
+                if ((basket.commo_constraint ?? "").Split(',').ToList().Contains(ic.Commodity))
                     baskets.Add(basket.name);
             }
             return baskets;

@@ -16,8 +16,8 @@ namespace DataAccessLayer.ResearchDB
 
             if (strategy == "none")
             {
-                List<string> all = GetCommodityList("",false,true);
-                List<string> none = GetCommodityList("any", false, true);
+                List<string> all = GetCommodityList("",persistant,includeExtensions);
+                List<string> none = GetCommodityList("any", persistant, includeExtensions);
                 all.RemoveAll(t => none.Contains(t));
                 return all;
             }

@@ -113,8 +113,8 @@ namespace DataAccessLayer.MySql
         internal string ToInsertString(DateModes mode)
         {
             if (mode == DateModes.AUTO)
-                return "(NOW(),'" + BloomBerg + "'," + Bid + "," + Ask + "," + Last + "," + Volume + ")";
-            return "('" + TableHandler.GetMySqlDate(Date) + "','" + BloomBerg + "'," + Bid + "," + Ask + "," + Last + "," + Volume + ")";
+                return "(NOW(),'" + BloomBerg + "'," + Bid + "," + Ask + "," + (Last.HasValue ? Last.ToString() : "NULL") + "," + Volume + ")";
+            return "('" + TableHandler.GetMySqlDate(Date) + "','" + BloomBerg + "'," + Bid + "," + Ask + "," + (Last.HasValue ? Last.ToString() : "NULL") + "," + Volume + ")";
 
         }
     }
