@@ -13,42 +13,40 @@ namespace DataAccessLayer.MySql
         public static void Log(ConnectionHandler handler, string ipAddr)
         {
             MySqlCommand command = handler.Connection.CreateCommand();
-            MySqlCommand command1 = handler.Connection.CreateCommand();
+            MySqlCommand writeCommand = handler.Connection.CreateCommand();
             command.CommandText = "SELECT COUNT(IP) FROM logs WHERE IP=@ip";
             command.Parameters.AddWithValue("@ip", ipAddr);
-            var obj = command.ExecuteScalar();
             if (Convert.ToInt32(command.ExecuteScalar()) >= 1)
             {
-                command1.CommandText = "UPDATE logs SET LastWrite=NOW() WHERE IP=@ip";
-                command1.Parameters.AddWithValue("@ip", ipAddr);
-                command1.ExecuteNonQuery();
+                writeCommand.CommandText = "UPDATE logs SET LastWrite=NOW() WHERE IP=@ip";
+                writeCommand.Parameters.AddWithValue("@ip", ipAddr);
+                writeCommand.ExecuteNonQuery();
             }
             else
             {
-                command1.CommandText = "INSERT INTO logs VALUES(@ip,NOW())";
-                command1.Parameters.AddWithValue("@ip", ipAddr);
-                command1.ExecuteNonQuery();
+                writeCommand.CommandText = "INSERT INTO logs VALUES(@ip,NOW())";
+                writeCommand.Parameters.AddWithValue("@ip", ipAddr);
+                writeCommand.ExecuteNonQuery();
             }
         }
 
         public static void Alive(ConnectionHandler cHandler, string ipAddr)
         {
             MySqlCommand command = cHandler.Connection.CreateCommand();
-            MySqlCommand command1 = cHandler.Connection.CreateCommand();
+            MySqlCommand writeCommand = cHandler.Connection.CreateCommand();
             command.CommandText = "SELECT COUNT(IP) FROM activities WHERE IP=@ip";
             command.Parameters.AddWithValue("@ip", ipAddr);
-            var res = command.ExecuteScalar();
             if (Convert.ToInt32(command.ExecuteScalar()) >= 1)
             {
-                command1.CommandText = "UPDATE activities SET LastAlive=NOW() WHERE IP=@ip";
-                command1.Parameters.AddWithValue("@ip", ipAddr);
-                command1.ExecuteNonQuery();
+                writeCommand.CommandText = "UPDATE activities SET LastAlive=NOW() WHERE IP=@ip";
+                writeCommand.Parameters.AddWithValue("@ip", ipAddr);
+                writeCommand.ExecuteNonQuery();
             }
             else
             {
-                command1.CommandText = "INSERT INTO activities VALUES(@ip,NOW())";
-                command1.Parameters.AddWithValue("@ip", ipAddr);
-                command1.ExecuteNonQuery();
+                writeCommand.CommandText = "INSERT INTO activities VALUES(@ip,NOW())";
+                writeCommand.Parameters.AddWithValue("@ip", ipAddr);
+                writeCommand.ExecuteNonQuery();
             }
         }
 

@@ -210,7 +210,7 @@ namespace DataAccessLayer.MySql
             cmd.Parameters.AddWithValue("@commodity", commodity);
             cmd.Parameters.AddWithValue("@commodityField", CleanName(commodity) + "_" + field);
             object oObj = cmd.ExecuteScalar();
-            return (oObj == null) ? false : true;
+            return oObj != null;
 
         }
 

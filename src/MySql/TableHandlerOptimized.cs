@@ -31,35 +31,34 @@ namespace DataAccessLayer.MySql
         private int GetIdContract(MySqlConnection connection, string contract)
         {
             // First we try to get the IdContract
-            MySqlCommand menCommand = connection.CreateCommand();
-            menCommand.CommandText = "SELECT IdContract FROM contracts WHERE Contract=@contract;";
-            menCommand.Parameters.AddWithValue("@contract", contract);
-            menCommand.CommandTimeout = 1;
-            object resultyy = menCommand.ExecuteScalar();
-            if (resultyy == null)
+            MySqlCommand selectCommand = connection.CreateCommand();
+            selectCommand.CommandText = "SELECT IdContract FROM contracts WHERE Contract=@contract;";
+            selectCommand.Parameters.AddWithValue("@contract", contract);
+            selectCommand.CommandTimeout = 1;
+            object result = selectCommand.ExecuteScalar();
+            if (result == null)
             {
-                int c = AddContractToIndex(connection, contract);
-                return c;
+                return AddContractToIndex(connection, contract);
             }
             else
-                return Convert.ToInt32(resultyy);
+                return Convert.ToInt32(result);
         }
 
         private static int AddContractToIndex(MySqlConnection connection, string contract)
         {
-            MySqlCommand insertMenCommand = connection.CreateCommand();
-            insertMenCommand.CommandText = "INSERT INTO contracts (Contract) VALUES(@contract)";
-            insertMenCommand.Parameters.AddWithValue("@contract", contract);
-            insertMenCommand.ExecuteScalar();
-            MySqlCommand menCommand = connection.CreateCommand();
-            menCommand.CommandText = "SELECT IdContract FROM contracts WHERE Contract=@contract;";
-            menCommand.Parameters.AddWithValue("@contract", contract);
-            return Convert.ToInt32(menCommand.ExecuteScalar());
+            MySqlCommand insertCommand = connection.CreateCommand();
+            insertCommand.CommandText = "INSERT INTO contracts (Contract) VALUES(@contract)";
+            insertCommand.Parameters.AddWithValue("@contract", contract);
+            insertCommand.ExecuteScalar();
+            MySqlCommand selectCommand = connection.CreateCommand();
+            selectCommand.CommandText = "SELECT IdContract FROM contracts WHERE Contract=@contract;";
+            selectCommand.Parameters.AddWithValue("@contract", contract);
+            return Convert.ToInt32(selectCommand.ExecuteScalar());
         }
 
         #region Inserting
         
-        public void Insert(MySqlConnection connection, System.Collections.Generic.List<CommodityData> comData, DateModes dateMode)
+        public void Insert(MySqlConnection connection, List<CommodityData> comData, DateModes dateMode)
         {
             throw new NotImplementedException();
         }
@@ -72,7 +71,7 @@ namespace DataAccessLayer.MySql
         
         public void Insert(MySqlConnection connection, CommodityData comData, DateModes dateMode, int idContract)
         {
-            MySqlCommand insertMenCommand = connection.CreateCommand();
+            MySqlCommand insertCommand = connection.CreateCommand();
             string modedate;
             switch (dateMode)
             {
@@ -81,19 +80,19 @@ namespace DataAccessLayer.MySql
                     break;
                 case DateModes.MANUAL:
                     modedate = "@date";
-                    insertMenCommand.Parameters.AddWithValue("@date", GetMySqlDate(comData.Date));
+                    insertCommand.Parameters.AddWithValue("@date", GetMySqlDate(comData.Date));
                     break;
                 default:
                     throw new Exception("Invalid date mode");
             }
-            insertMenCommand.CommandText = "INSERT INTO history (Date,IdContract,Bid,Ask,Last,Volume) VALUES (" + modedate + ",@idContract,@bid,@ask,@last,@volume)";
-            insertMenCommand.Parameters.AddWithValue("@idContract", idContract);
-            insertMenCommand.Parameters.AddWithValue("@bid", comData.Bid);
-            insertMenCommand.Parameters.AddWithValue("@ask", comData.Ask);
-            insertMenCommand.Parameters.AddWithValue("@last", (object)comData.Last ?? DBNull.Value);
-            insertMenCommand.Parameters.AddWithValue("@volume", comData.Volume);
-            insertMenCommand.CommandTimeout = 5;
-            insertMenCommand.ExecuteNonQuery();
+            insertCommand.CommandText = "INSERT INTO history (Date,IdContract,Bid,Ask,Last,Volume) VALUES (" + modedate + ",@idContract,@bid,@ask,@last,@volume)";
+            insertCommand.Parameters.AddWithValue("@idContract", idContract);
+            insertCommand.Parameters.AddWithValue("@bid", comData.Bid);
+            insertCommand.Parameters.AddWithValue("@ask", comData.Ask);
+            insertCommand.Parameters.AddWithValue("@last", (object)comData.Last ?? DBNull.Value);
+            insertCommand.Parameters.AddWithValue("@volume", comData.Volume);
+            insertCommand.CommandTimeout = 5;
+            insertCommand.ExecuteNonQuery();
 
         }
 
@@ -103,69 +102,69 @@ namespace DataAccessLayer.MySql
 
 
 
-        public System.Collections.Generic.List<CommodityData> GetCommodityData(MySqlConnection connection, string oContract, DateTime start, DateTime end)
+        public List<CommodityData> GetCommodityData(MySqlConnection connection, string oContract, DateTime start, DateTime end)
         {
             int idContract = GetIdContract(connection, oContract);
             return GetCommodityData(connection, oContract, start, end, idContract);
         }
 
-        private static System.Collections.Generic.List<CommodityData> GetCommodityData(MySqlConnection connection, string oContract, DateTime start, DateTime end, int idContract)
+        private static List<CommodityData> GetCommodityData(MySqlConnection connection, string oContract, DateTime start, DateTime end, int idContract)
         {
             string startStr = GetMySqlDate(start);
             string endStr = GetMySqlDate(end);
-            var st = "SELECT * FROM history WHERE IdContract=@idContract AND Date>=@start AND Date<=@end";
+            var sql = "SELECT * FROM history WHERE IdContract=@idContract AND Date>=@start AND Date<=@end";
 
-            MySqlCommand commandUI = connection.CreateCommand();
-            commandUI.CommandText = st;
-            commandUI.Parameters.AddWithValue("@idContract", idContract);
-            commandUI.Parameters.AddWithValue("@start", startStr);
-            commandUI.Parameters.AddWithValue("@end", endStr);
-            MySqlDataReader resultUI = commandUI.ExecuteReader();
+            MySqlCommand command = connection.CreateCommand();
+            command.CommandText = sql;
+            command.Parameters.AddWithValue("@idContract", idContract);
+            command.Parameters.AddWithValue("@start", startStr);
+            command.Parameters.AddWithValue("@end", endStr);
+            MySqlDataReader reader = command.ExecuteReader();
 
-            System.Collections.Generic.List<CommodityData> datas = new List<CommodityData>();
-            while (resultUI.Read())
+            List<CommodityData> datas = new List<CommodityData>();
+            while (reader.Read())
             {
                 CommodityData data = new CommodityData()
                 {
                     BloomBerg = oContract,
-                    Date = resultUI.GetDateTime("Date"),
-                    Bid = resultUI.GetDouble("Bid"),
-                    Ask = resultUI.GetDouble("Ask"),
-                    Last = resultUI.IsDBNull(resultUI.GetOrdinal("Last")) ? (double?)null : resultUI.GetDouble("Last"),
-                    Volume = resultUI.GetDouble("Volume"),
+                    Date = reader.GetDateTime("Date"),
+                    Bid = reader.GetDouble("Bid"),
+                    Ask = reader.GetDouble("Ask"),
+                    Last = reader.IsDBNull(reader.GetOrdinal("Last")) ? (double?)null : reader.GetDouble("Last"),
+                    Volume = reader.GetDouble("Volume"),
                 };
                 datas.Add(data);
             }
-            resultUI.Close();
+            reader.Close();
             return datas;
         }
 
-        public System.Collections.Generic.List<CommodityData> GetCommodityData(MySqlConnection connection, string oContract, int nbrRows)
+        public List<CommodityData> GetCommodityData(MySqlConnection connection, string oContract, int nbrRows)
         {
             int idContract = GetIdContract(connection, oContract);
-            var st = "SELECT * FROM history WHERE IdContract=@idContract ORDER BY Date DESC LIMIT 0,@nbrRows";
+            var sql = "SELECT * FROM history WHERE IdContract=@idContract ORDER BY Date DESC LIMIT 0,@nbrRows";
 
-            MySqlCommand commandUI = connection.CreateCommand();
-            commandUI.CommandText = st;
-            commandUI.Parameters.AddWithValue("@idContract", idContract);
-            commandUI.Parameters.AddWithValue("@nbrRows", nbrRows);
-            MySqlDataReader resultUI = commandUI.ExecuteReader();
+            MySqlCommand command = connection.CreateCommand();
+            command.CommandText = sql;
+            command.Parameters.AddWithValue("@idContract", idContract);
+            command.Parameters.AddWithValue("@nbrRows", nbrRows);
+            MySqlDataReader reader = command.ExecuteReader();
 
-            System.Collections.Generic.List<CommodityData> datas = new List<CommodityData>();
-            while (resultUI.Read())
+            List<CommodityData> datas = new List<CommodityData>();
+            while (reader.Read())
             {
                 CommodityData data = new CommodityData()
                 {
                     BloomBerg = oContract,
-                    Date = resultUI.GetDateTime("Date"),
-                    Bid = resultUI.GetDouble("Bid"),
-                    Ask = resultUI.GetDouble("Ask"),
-                    Last = resultUI.IsDBNull(resultUI.GetOrdinal("Last")) ? (double?)null : resultUI.GetDouble("Last"),
-                    Volume = resultUI.GetDouble("Volume"),
+                    Date = reader.GetDateTime("Date"),
+                    Bid = reader.GetDouble("Bid"),
+                    Ask = reader.GetDouble("Ask"),
+                    Last = reader.IsDBNull(reader.GetOrdinal("Last")) ? (double?)null : reader.GetDouble("Last"),
+                    Volume = reader.GetDouble("Volume"),
                 };
                 datas.Add(data);
             }
-            resultUI.Close();
+            reader.Close();
             return datas;
         }
 
@@ -184,7 +183,7 @@ namespace DataAccessLayer.MySql
                 object res = command.ExecuteScalar();
                 if (res == null) return 0; else return Convert.ToDouble(res);
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                 throw new NonExistingContractException(contract);
             }
