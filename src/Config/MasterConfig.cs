@@ -43,8 +43,8 @@ namespace DataAccessLayer.Config
                 // Split the line and trim the values
                 string[] split = line.Split(new[] { '=' }, 2);
                 if (split.Length < 2) continue;
-                string clé = split[0].ToString().Trim();
-                string valeur = split[1].ToString().Trim().Replace("\"", "");
+                string clé = split[0].Trim();
+                string valeur = split[1].Trim().Replace("\"", "");
 
                 // Event if there is a misspelling in the config file, we do not want to get killed
                 if (!_config.ContainsKey(clé))

@@ -50,8 +50,7 @@ namespace DataAccessLayer.ResearchDB
             DataTable DT1 = dataAccess.Get_TimeSeries(contractAccess.ToDoubleDigitContract(), field, date);
             if (DT1.Rows.Count == 0)
                 throw new Exception("No " + field + " for " + contractAccess.ToDoubleDigitContract() + " on " + date.ToString() + " in the market database");
-			List<Decimal> close_price = DT1.AsEnumerable().Select(p => Convert.ToDecimal(p.Field<Double>(0))).Take(nData).ToList();
-            return close_price;
+            return DT1.AsEnumerable().Select(p => Convert.ToDecimal(p.Field<Double>(0))).Take(nData).ToList();
         }
 
         public static Dictionary<string,decimal> GetLastID(List<string> contracts,string lastOrMidOrAuto)

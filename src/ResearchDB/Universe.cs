@@ -31,7 +31,7 @@ namespace DataAccessLayer.ResearchDB
                     if (comp.Contains(":"))
                     {
                         // complex parsing if there are futures chains with selected months
-                        temp = comp.Split(':').ToArray()[0];
+                        temp = comp.Split(':')[0];
                     }
                     List<string> components = temp.Split(',').Select(t => t.Trim()).ToList();
 
@@ -78,10 +78,10 @@ namespace DataAccessLayer.ResearchDB
             myConnection.Open();
             string rawSql = "SELECT researchTicker as ticker," + QuoteColumn(strategyField) + " as strategy,components FROM CommodityMapping order by position";
             SqlDataAdapter myAdapter = new SqlDataAdapter(rawSql, myConnection);
-            DataTable emps = new DataTable();
-            myAdapter.Fill(emps);
+            DataTable table = new DataTable();
+            myAdapter.Fill(table);
             myConnection.Close();
-            foreach (DataRow row in emps.Rows)
+            foreach (DataRow row in table.Rows)
             {
                 string[] reportTypes;
 
@@ -127,10 +127,10 @@ namespace DataAccessLayer.ResearchDB
             myConnection.Open();
             string rawSql = "SELECT researchTicker as ticker," + QuoteColumn(strategyField) + " as strategy,extension FROM CommodityMapping order by position";
             SqlDataAdapter myAdapter = new SqlDataAdapter(rawSql, myConnection);
-            DataTable emps = new DataTable();
-            myAdapter.Fill(emps);
+            DataTable table = new DataTable();
+            myAdapter.Fill(table);
             myConnection.Close();
-            foreach (DataRow row in emps.Rows)
+            foreach (DataRow row in table.Rows)
             {
                 string[] reportTypes;
 
@@ -183,12 +183,12 @@ namespace DataAccessLayer.ResearchDB
             myConnection.Open();
             string rawSql = "SELECT pillarName,extension FROM CommodityMappingCommodities ";
             SqlDataAdapter myAdapter = new SqlDataAdapter(rawSql, myConnection);
-            DataTable emps = new DataTable();
-            myAdapter.Fill(emps);
+            DataTable table = new DataTable();
+            myAdapter.Fill(table);
             myConnection.Close();
 
             Dictionary<string,string> d = new Dictionary<string,string>();
-            foreach (DataRow row in emps.Rows)
+            foreach (DataRow row in table.Rows)
             {
                 d.Add(row[0].ToString(),row[1].ToString());
 

@@ -76,7 +76,7 @@ namespace DataAccessLayer.Utils
         public BloombergTicker(string ticker, bool isTas)
         {
             Spread spread = new Spread(ticker, '-');
-            if (spread.IsValid) IsSpread = true; else IsSpread=false;
+            IsSpread = spread.IsValid;
 
             if (IsSpread)
             {

@@ -42,7 +42,7 @@ namespace DataAccessLayer.Utils
             int year = Convert.ToInt32(NextBusinessDay.Year.ToString().Substring(NextBusinessDay.Year.ToString().Length - 1)); //keeps only the last digit of the year
             if (month - offset == 12) { month -= 12; year++; } //after December comes January of the next year
 
-            TradingContract = commodity + letter[month - offset] + (year + Convert.ToInt32((years[month - offset].ToString())));
+            TradingContract = commodity + letter[month - offset] + (year + Convert.ToInt32(years[month - offset].ToString()));
         }
 
         private DateTime GetNextBusinessDay(DateTime date)
@@ -72,7 +72,7 @@ namespace DataAccessLayer.Utils
             try
             {
                 int pKey = ctx.flexi_fields.Where(q => q.fieldlabel == fieldLabel && q.tablename == tableName).Select(q => q.id).First();
-                retVal = ctx.strategy_c_cont_flexi_datas.Where(p => p.ticker == ticker && p.flexi_field_id == (int?)pKey).Select(p => p.val).First();
+                retVal = ctx.strategy_c_cont_flexi_datas.Where(p => p.ticker == ticker && p.flexi_field_id == pKey).Select(p => p.val).First();
             }
             catch (Exception)
             {
@@ -95,7 +95,7 @@ namespace DataAccessLayer.Utils
             try
             {
                 int pKey = ctx.flexi_fields.Where(q => q.fieldlabel == fieldLabel && q.tablename == tableName).Select(q => q.id).First();
-                retVal = ctx.strategy_c_cont_flexi_datas.Where(p => p.ticker == ticker && p.flexi_field_id == (int?)pKey).Select(p => p.val).First();
+                retVal = ctx.strategy_c_cont_flexi_datas.Where(p => p.ticker == ticker && p.flexi_field_id == pKey).Select(p => p.val).First();
             }
             catch (Exception)
             {
@@ -118,7 +118,7 @@ namespace DataAccessLayer.Utils
             try
             {
                 int pKey = ctx.flexi_fields.Where(q => q.fieldlabel == fieldLabel && q.tablename == tableName).Select(q => q.id).First();
-                retVal = ctx.strategy_c_cont_flexi_datas.Where(p => p.ticker == ticker && p.flexi_field_id == (int?)pKey).Select(p => p.val).First();
+                retVal = ctx.strategy_c_cont_flexi_datas.Where(p => p.ticker == ticker && p.flexi_field_id == pKey).Select(p => p.val).First();
             }
             catch (Exception)
             {

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data.Linq;
-
-using System.Diagnostics.Eventing.Reader;
 using DataAccessLayer.TradingDB;
 
 namespace DataAccessLayer.Utils
@@ -61,20 +59,20 @@ namespace DataAccessLayer.Utils
                 return ParseStrategyContract(items[1], date);
             }
             else
-                return new Contract() { ticker = "NA.", alloc = (decimal)0 };
+                return new Contract() { ticker = "NA.", alloc = 0m };
         }
 
-        private Contract ParseStrategyContract(string p, DateTime date)
+        private Contract ParseStrategyContract(string strategyContract, DateTime date)
         {
             int index = 0; // default to the first contract
-            if(p[3] == 'S')
-                index = int.Parse(p.Substring(2,1));
+            if(strategyContract[3] == 'S')
+                index = int.Parse(strategyContract.Substring(2,1));
             else
-                return new Contract() { ticker = p, alloc = (decimal)0 };
+                return new Contract() { ticker = strategyContract, alloc = 0m };
 
             return new Contract()
             {
-                ticker = new ContractPillar(p.Substring(0, 2), index, date, "BBTraded").TradingContract,
+                ticker = new ContractPillar(strategyContract.Substring(0, 2), index, date, "BBTraded").TradingContract,
                 alloc = 0m
             };
 
@@ -87,8 +85,7 @@ namespace DataAccessLayer.Utils
 
         private string GetConfigSpread(string commo, int index)
         {
-            string spread = readRVSpread(commo, index);
-            return spread;
+            return readRVSpread(commo, index);
         }
 
         public string readRVSpread(string commo, int index)

@@ -27,33 +27,33 @@ namespace DataAccessLayer.Utils.Converters
         public override string Convert(string contract, bool addPrefix = true)
         {
             BloombergTicker bbt = new BloombergTicker(contract);
-            ReferenceDataClassesDataContext rdext = new ReferenceDataClassesDataContext();
-            GLMapping query1 = rdext.GLMappings.Single(m => m.Commodity == bbt.Commodity);
+            ReferenceDataClassesDataContext ctx = new ReferenceDataClassesDataContext();
+            GLMapping glMapping = ctx.GLMappings.Single(m => m.Commodity == bbt.Commodity);
             string exchangePrefix = "";
             if (addPrefix)
-                exchangePrefix = query1.CommodityRef.ExchangeOfCommodity.Exchange.Prefix;
+                exchangePrefix = glMapping.CommodityRef.ExchangeOfCommodity.Exchange.Prefix;
 
-            if (query1.Irregular)
+            if (glMapping.Irregular)
             {
                 if (bbt.IsSpread)
-                    return exchangePrefix + rdext.IrregularTickers.Single(t => t.Commodity == bbt.Commodity && t.Maturity == bbt.SpreadTicker.Substring(2)).GLTicker;
+                    return exchangePrefix + ctx.IrregularTickers.Single(t => t.Commodity == bbt.Commodity && t.Maturity == bbt.SpreadTicker.Substring(2)).GLTicker;
                 else
-                    return exchangePrefix + rdext.IrregularTickers.Single(t => t.Commodity == bbt.Commodity && t.Maturity == bbt.Month + bbt.Year.ToString()).GLTicker;
+                    return exchangePrefix + ctx.IrregularTickers.Single(t => t.Commodity == bbt.Commodity && t.Maturity == bbt.Month + bbt.Year.ToString()).GLTicker;
             }
             else
             {
-                string GLBase = query1.GLTicker;
+                string GLBase = glMapping.GLTicker;
                 string MaturityString = "";
 
                 string secondMonth = "";
 
-                if (query1.CommodityRef.ExchangeOfCommodity.Exchange.HasSingleMaturity())
+                if (glMapping.CommodityRef.ExchangeOfCommodity.Exchange.HasSingleMaturity())
                     MaturityString = "R3M";
-                else if (query1.Inverted)
+                else if (glMapping.Inverted)
                     MaturityString = "_F" + bbt.Year.ToString() + bbt.Month.ToString();
-                else if (query1.CommodityRef.exchange == "SGX")
+                else if (glMapping.CommodityRef.exchange == "SGX")
                     MaturityString = bbt.Month.ToString() + DateTime.Today.Year.ToString().Substring(2, 1) + bbt.Year.ToString();
-                else if (query1.CommodityRef.exchange == "SHFE")
+                else if (glMapping.CommodityRef.exchange == "SHFE")
                 {
                     string leftside = "1" + bbt.Year.ToString();
                     string month = bbt.Month.ToString();
