@@ -6,7 +6,7 @@ using Xunit;
 
 namespace DataAccessLayer.Tests
 {
-    // The reference rows that the jobs read, written once before any test runs (Month reads its letters once).
+    // The reference rows that the tests read, written once before any test runs (Month reads its letters once).
     public class ReferenceRows
     {
         static readonly string[] Labels = { "January", "February", "March", "April", "May", "June", "July", "August", "September", "October", "November", "December" };
