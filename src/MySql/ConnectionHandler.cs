@@ -12,25 +12,25 @@ namespace DataAccessLayer.MySql
             remove { _StateChange -= value; }
         }
 
-        MySqlConnection __connection;
+        MySqlConnection _connection;
         internal MySqlConnection Connection
         {
-            get { return __connection; }
-            private set { __connection = value; }
+            get { return _connection; }
+            private set { _connection = value; }
         }
 
-        string __dbName;
+        string _dbName;
         public string DBName
         {
-            get { return __dbName; }
-            private set { __dbName = value; }
+            get { return _dbName; }
+            private set { _dbName = value; }
         }
 
-        string __server;
+        string _server;
         public string Server
         {
-            get { return __server; }
-            private set { __server = value; }
+            get { return _server; }
+            private set { _server = value; }
         }
 
         public string Database

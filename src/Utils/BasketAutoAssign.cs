@@ -14,15 +14,15 @@ namespace DataAccessLayer.Utils
         {
             TradingDataClassesDataContext dc = new TradingDataClassesDataContext();
             var query = dc.BasketAutoAssigns.Select(p => p).OrderByDescending(t => t.date);
-            DataAccessLayer.TradingDB.BasketAutoAssign ls = query.First();
-            return new KeyValuePair<DateTime, string>(ls.date, ls.code);
+            DataAccessLayer.TradingDB.BasketAutoAssign last = query.First();
+            return new KeyValuePair<DateTime, string>(last.date, last.code);
         }
 
         public static KeyValuePair<DateTime, string> GetCode(DateTime date)
         {
             TradingDataClassesDataContext dc = new TradingDataClassesDataContext();
-            var query = dc.BasketAutoAssigns.Where(p => p.date == date).First();
-            return new KeyValuePair<DateTime, string>(query.date, query.code);
+            var assignment = dc.BasketAutoAssigns.Where(p => p.date == date).First();
+            return new KeyValuePair<DateTime, string>(assignment.date, assignment.code);
         }
 
         public static List<DateTime> GetRevisions()
