@@ -79,7 +79,7 @@ namespace DataAccessLayer.MySql
             cmd.Parameters.AddWithValue("@contract", oContract);
             cmd.Parameters.AddWithValue("@start", sStart);
             cmd.Parameters.AddWithValue("@end", sEnd);
-            MySqlDataReader reader = cmd.ExecuteReader();
+            using MySqlDataReader reader = cmd.ExecuteReader();
             List<CommodityData> list = new List<CommodityData>();
             while (reader.Read())
             {
@@ -112,7 +112,7 @@ namespace DataAccessLayer.MySql
             MySqlCommand cmd = connection.CreateCommand();
             cmd.CommandText = sql;
             cmd.Parameters.AddWithValue("@contract", oContract);
-            MySqlDataReader reader = cmd.ExecuteReader();
+            using MySqlDataReader reader = cmd.ExecuteReader();
             List<CommodityData> list = new List<CommodityData>();
             while (reader.Read())
             {
@@ -141,15 +141,15 @@ namespace DataAccessLayer.MySql
             cmd.Parameters.AddWithValue("@contract", contract);
             try
             {
-                object oValue = cmd.ExecuteScalar();
                 cmd.CommandTimeout = 2;
+                object oValue = cmd.ExecuteScalar();
                 if (oValue == null)
                 {
                     return 0.0;
                 }
                 return Convert.ToDouble(oValue);
             }
-            catch (Exception)
+            catch (MySqlException ex) when (ex.Number == (int)MySqlErrorCode.BadFieldError)
             { 
                 throw new NonExistingContractException(contract);
             }

@@ -89,7 +89,7 @@ namespace DataAccessLayer.MySql
             cmd.Parameters.AddWithValue("@contract", sContract);
             cmd.Parameters.AddWithValue("@start", sStart);
             cmd.Parameters.AddWithValue("@end", sEnd);
-            MySqlDataReader reader = cmd.ExecuteReader();
+            using MySqlDataReader reader = cmd.ExecuteReader();
             List<CommodityData> list = new List<CommodityData>();
             while (reader.Read())
             {
@@ -138,7 +138,7 @@ namespace DataAccessLayer.MySql
 #endif
             cmd.CommandText = sql;
             cmd.Parameters.AddWithValue("@contract", sContract);
-            MySqlDataReader reader = cmd.ExecuteReader();
+            using MySqlDataReader reader = cmd.ExecuteReader();
             List<CommodityData> list = new List<CommodityData>();
             while (reader.Read())
             {

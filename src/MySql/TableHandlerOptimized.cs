@@ -119,7 +119,7 @@ namespace DataAccessLayer.MySql
             command.Parameters.AddWithValue("@idContract", idContract);
             command.Parameters.AddWithValue("@start", startStr);
             command.Parameters.AddWithValue("@end", endStr);
-            MySqlDataReader reader = command.ExecuteReader();
+            using MySqlDataReader reader = command.ExecuteReader();
 
             List<CommodityData> datas = new List<CommodityData>();
             while (reader.Read())
@@ -148,7 +148,7 @@ namespace DataAccessLayer.MySql
             command.CommandText = sql;
             command.Parameters.AddWithValue("@idContract", idContract);
             command.Parameters.AddWithValue("@nbrRows", nbrRows);
-            MySqlDataReader reader = command.ExecuteReader();
+            using MySqlDataReader reader = command.ExecuteReader();
 
             List<CommodityData> datas = new List<CommodityData>();
             while (reader.Read())
@@ -183,7 +183,7 @@ namespace DataAccessLayer.MySql
                 object res = command.ExecuteScalar();
                 if (res == null) return 0; else return Convert.ToDouble(res);
             }
-            catch (Exception)
+            catch (MySqlException ex) when (ex.Number == (int)MySqlErrorCode.BadFieldError)
             {
                 throw new NonExistingContractException(contract);
             }

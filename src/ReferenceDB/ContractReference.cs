@@ -20,7 +20,7 @@ namespace DataAccessLayer.ReferenceDB
             MasterConfig mc = new MasterConfig();
             string myField = field.ToString();
             string myIP = mc.Get(".CONFIG4E_DB_REFERENCE_IP");
-            SqlConnection connection = new SqlConnection("Server=" + myIP + ";Database=reference;Uid=dbuser;Pwd=<password>;");
+            using SqlConnection connection = new SqlConnection("Server=" + myIP + ";Database=reference;Uid=dbuser;Pwd=<password>;");
             connection.Open();
             string sqlString = "SELECT " + myField + " from ContractReference WHERE contract_name=@contract";
             SqlCommand cmd = new SqlCommand(sqlString, connection);
@@ -46,7 +46,7 @@ namespace DataAccessLayer.ReferenceDB
             string myField = field.ToString();
             string myIP = mc.Get(".CONFIG4E_DB_REFERENCE_IP");
          
-            SqlConnection connection = new SqlConnection("Server="+myIP+";Database=reference;Uid=dbuser;Pwd=<password>;"); 
+            using SqlConnection connection = new SqlConnection("Server="+myIP+";Database=reference;Uid=dbuser;Pwd=<password>;"); 
             connection.Open();
             List<string> paramNames = new List<string>();
             for (int i = 0; i < contracts.Count; i++)

@@ -69,7 +69,7 @@ namespace DataAccessLayer.ResearchDB
         public DataTable Get_SpecificDate(string contract, DBFields field, DateTime date)
         {
             String ip = _mc.Get(".TALVALIO_DB_" + _dbname + "_IP");
-            var conn = new MySqlConnection("Server=" + ip + ";Database=" + _dbname.ToString().ToLower() + ";Uid=dbuser;Pwd=DB_PASSWORD;");
+            using var conn = new MySqlConnection("Server=" + ip + ";Database=" + _dbname.ToString().ToLower() + ";Uid=dbuser;Pwd=DB_PASSWORD;");
             conn.Open();
             String sql = "SELECT val from " + field.ToString().ToLower() + " WHERE name=@name AND cdate=@cdate";
             var command = new MySqlCommand(sql, conn);
@@ -93,7 +93,7 @@ namespace DataAccessLayer.ResearchDB
         public Dictionary<String, Decimal> Get_SpecificDate(List<string> contracts, DBFields field, DateTime date)
         {
             String ip = _mc.Get(".TALVALIO_DB_" + _dbname + "_IP");
-            var conn = new MySqlConnection("Server=" + ip + ";Database=" + _dbname.ToString().ToLower() + ";Uid=dbuser;Pwd=DB_PASSWORD;");
+            using var conn = new MySqlConnection("Server=" + ip + ";Database=" + _dbname.ToString().ToLower() + ";Uid=dbuser;Pwd=DB_PASSWORD;");
             conn.Open();
             var command = new MySqlCommand();
             command.Connection = conn;
@@ -127,7 +127,7 @@ namespace DataAccessLayer.ResearchDB
         public DataTable Get_TimeSeries(string contract, DBFields field, DateTime date)
         {
             String ip = _mc.Get(".TALVALIO_DB_" + _dbname + "_IP");
-            var conn = new MySqlConnection("Server=" + ip + ";Database=" + _dbname.ToString().ToLower() + ";Uid=dbuser;Pwd=DB_PASSWORD;");
+            using var conn = new MySqlConnection("Server=" + ip + ";Database=" + _dbname.ToString().ToLower() + ";Uid=dbuser;Pwd=DB_PASSWORD;");
             conn.Open();
             String sql = "SELECT val from " + field.ToString().ToLower() + " WHERE name=@name AND cdate<=@cdate ORDER BY cdate DESC";
             var command = new MySqlCommand(sql, conn);
@@ -144,7 +144,7 @@ namespace DataAccessLayer.ResearchDB
         {
 
             String ip = _mc.Get(".TALVALIO_DB_INTRADAY_IP");
-            var conn = new MySqlConnection("Server=" + ip + ";Database=tradingDB;Uid=dbfill;Pwd=DB_PASSWORD;");
+            using var conn = new MySqlConnection("Server=" + ip + ";Database=tradingDB;Uid=dbfill;Pwd=DB_PASSWORD;");
             conn.Open();
             var command = new MySqlCommand();
             command.Connection = conn;
@@ -165,7 +165,7 @@ namespace DataAccessLayer.ResearchDB
         public decimal GetSecurity_SpecificDate(string security, DBFields field, DateTime date)
         {
             String ip = _mc.Get(".TALVALIO_DB_SECURITIES_IP");
-            var conn = new SqlConnection("Server=" + ip + ";Database=" + _dbname.ToString().ToLower() + ";Uid=dbuser;Pwd=DB_PASSWORD;");
+            using var conn = new SqlConnection("Server=" + ip + ";Database=" + _dbname.ToString().ToLower() + ";Uid=dbuser;Pwd=DB_PASSWORD;");
             conn.Open();
             string tableName = security.Replace(" ", "_") + "_" + field.ToString().ToLower();
             string sql = "SELECT contract, val from [" + tableName.Replace("]", "]]") + "] WHERE cdate=@cdate";

@@ -74,7 +74,7 @@ namespace DataAccessLayer.ResearchDB
         {
             List<string> cList = new List<string>();
 
-            SqlConnection myConnection = new SqlConnection(Properties.Settings.Default.tradingRefConnectionString);
+            using SqlConnection myConnection = new SqlConnection(Properties.Settings.Default.tradingRefConnectionString);
             myConnection.Open();
             string rawSql = "SELECT researchTicker as ticker," + QuoteColumn(strategyField) + " as strategy,components FROM CommodityMapping order by position";
             SqlDataAdapter myAdapter = new SqlDataAdapter(rawSql, myConnection);
@@ -123,7 +123,7 @@ namespace DataAccessLayer.ResearchDB
         {
             List<string> cList = new List<string>();
 
-            SqlConnection myConnection = new SqlConnection(Properties.Settings.Default.tradingRefConnectionString);
+            using SqlConnection myConnection = new SqlConnection(Properties.Settings.Default.tradingRefConnectionString);
             myConnection.Open();
             string rawSql = "SELECT researchTicker as ticker," + QuoteColumn(strategyField) + " as strategy,extension FROM CommodityMapping order by position";
             SqlDataAdapter myAdapter = new SqlDataAdapter(rawSql, myConnection);
@@ -179,7 +179,7 @@ namespace DataAccessLayer.ResearchDB
 
         public static Dictionary<string,string> GetPillarExtensionDict()
         {
-            SqlConnection myConnection = new SqlConnection(Properties.Settings.Default.tradingRefConnectionString);
+            using SqlConnection myConnection = new SqlConnection(Properties.Settings.Default.tradingRefConnectionString);
             myConnection.Open();
             string rawSql = "SELECT pillarName,extension FROM CommodityMappingCommodities ";
             SqlDataAdapter myAdapter = new SqlDataAdapter(rawSql, myConnection);

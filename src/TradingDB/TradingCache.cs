@@ -144,6 +144,7 @@ namespace DataAccessLayer.TradingDB
             }
             catch (Exception)
             {
+                this.Connection.Close();
                 return false;
             }
         }
@@ -165,6 +166,7 @@ namespace DataAccessLayer.TradingDB
             }
             catch (Exception)
             {
+                this.Connection.Close();
                 return false;
             }
         }

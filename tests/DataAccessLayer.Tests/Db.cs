@@ -1,4 +1,6 @@
+using System;
 using System.Data.SqlClient;
+using System.Linq;
 using Xunit;
 
 [assembly: CollectionBehavior(CollectionBehavior.CollectionPerAssembly)]
@@ -18,6 +20,13 @@ namespace DataAccessLayer.Tests
                     command.Parameters.AddWithValue("@" + i, args[i]);
                 command.ExecuteNonQuery();
             }
+        }
+
+        // Open client connections of this machine to the stand-in, read from the kernel's socket table.
+        public static int Connections()
+        {
+            return System.IO.File.ReadLines("/proc/net/tcp").Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                .Count(f => f[2].EndsWith(":0599") && f[3] == "01");
         }
     }
 }

@@ -68,10 +68,15 @@ namespace DataAccessLayer.Tests
         }
 
         [Fact]
-        public void LastOfAnUnknownFieldIsANonExistingContract()
+        public void LastIsANonExistingContractOnlyForAnUnknownField()
         {
             Assert.Throws<NonExistingContractException>(() => CommodityData.GetLast(Open("tradingDB_flat"), "CLZ4 Comdty", "Spread"));
             Assert.Throws<NonExistingContractException>(() => CommodityData.GetLast(Open("tradingDB_opt"), "CLZ4 Comdty", "Spread"));
+            foreach (string database in new[] { "tradingDB_flat", "tradingDB_opt" })
+            {
+                new CommodityData { BloomBerg = "HGZ4 Comdty", Date = T1, Bid = 4.1, Ask = 4.2, Volume = 1 }.Save(Open(database), DateModes.MANUAL);
+                Assert.Throws<InvalidCastException>(() => CommodityData.GetLast(Open(database), "HGZ4 Comdty", "Last"));
+            }
         }
 
         [Fact]
@@ -130,6 +135,13 @@ namespace DataAccessLayer.Tests
             Assert.Equal("11", My.Scalar("cacheDB", "SELECT Value FROM cacheTrading WHERE Name='pos.CL'"));
             Assert.True(cache.DeleteCacheDB("pos.CL"));
             Assert.Null(My.Scalar("cacheDB", "SELECT Value FROM cacheTrading WHERE Name='pos.CL'"));
+
+            cache.TableName = "cacheMissing";
+            Assert.False(cache.DeleteCacheDB("pos.CL"));
+            Assert.False(cache.UpdateCacheDB("pos.CL", "12"));
+            cache.TableName = "cacheTrading";
+            Assert.True(cache.UpdateCacheDB("risk.CL", "y"));
+            Assert.True(cache.DeleteCacheDB("risk.CL"));
         }
 
         [Fact]

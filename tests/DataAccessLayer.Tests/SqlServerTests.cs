@@ -51,6 +51,14 @@ namespace DataAccessLayer.Tests
             Assert.Equal(new[] { "CL", "GC" }, Universe.GetBBList("any"));
             Assert.Equal(new[] { "CL", "GC", "SP" }, Universe.GetBBList(""));
             Assert.Equal("Index", Universe.GetPillarExtensionDict()["SP01"]);
+
+            int connections = Db.Connections();
+            for (int i = 0; i < 3; i++)
+            {
+                Assert.ThrowsAny<Exception>(() => Universe.GetComponentsList("carry", "strategies"));
+                Assert.ThrowsAny<Exception>(() => Universe.GetBBList("carry", "strategies"));
+            }
+            Assert.Equal(connections, Db.Connections());
         }
 
         [Fact]
@@ -61,6 +69,11 @@ namespace DataAccessLayer.Tests
 
             Assert.Equal(5137.08m, Prices.GetSecurityLastSpecificDate("SPX", "Index", new DateTime(2024, 3, 1, 17, 30, 0)));
             Assert.Equal(-1m, Prices.GetSecurityLastSpecificDate("SPX", "Index", new DateTime(2024, 3, 4)));
+
+            int connections = Db.Connections();
+            for (int i = 0; i < 3; i++)
+                Assert.ThrowsAny<Exception>(() => Prices.GetSecurityLastSpecificDate("XAU", "Curncy", new DateTime(2024, 3, 1)));
+            Assert.Equal(connections, Db.Connections());
         }
 
         [Fact]
