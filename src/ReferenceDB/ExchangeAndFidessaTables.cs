@@ -74,7 +74,7 @@ namespace DataAccessLayer.ReferenceDB
             }
         }
         
-        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RICExchange", DbType="VarChar(50)", CanBeNull=false)]
+        [global::System.Data.Linq.Mapping.ColumnAttribute(Storage="_RICExchange", DbType="VarChar(50)")]
         public string RICExchange
         {
             get

@@ -143,7 +143,7 @@ namespace DataAccessLayer.Utils
             TradingDataClassesDataContext db = new TradingDataClassesDataContext();
             BasketConfig basket = db.BasketConfigs.Where(p => p.basket_id == Basket.basket_id).FirstOrDefault();
 
-            if (basket != null)
+            if (basket != null && basket.heartbeat.HasValue)
             {
                 return (DateTime.Now - basket.heartbeat.Value).TotalSeconds;
             }

@@ -74,9 +74,9 @@ namespace DataAccessLayer.Utils
                 int pKey = ctx.flexi_fields.Where(q => q.fieldlabel == fieldLabel && q.tablename == tableName).Select(q => q.id).First();
                 retVal = ctx.strategy_c_cont_flexi_datas.Where(p => p.ticker == ticker && p.flexi_field_id == pKey).Select(p => p.val).First();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                retVal = "";
+                throw new Exception("No " + fieldLabel + " for " + ticker, ex);
             }
 
             return retVal;
@@ -120,9 +120,9 @@ namespace DataAccessLayer.Utils
                 int pKey = ctx.flexi_fields.Where(q => q.fieldlabel == fieldLabel && q.tablename == tableName).Select(q => q.id).First();
                 retVal = ctx.strategy_c_cont_flexi_datas.Where(p => p.ticker == ticker && p.flexi_field_id == pKey).Select(p => p.val).First();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-                retVal = "";
+                throw new Exception("No " + fieldLabel + " for " + ticker, ex);
             }
 
             return retVal;

@@ -108,7 +108,7 @@ namespace DataAccessLayer.Utils
                 year = half.Substring(half.Length - 1);
                 Year = Convert.ToInt32(year);
             }
-            half = half.Replace(year, "");
+            half = half.Substring(0, half.Length - year.Length);
             string month = half.Substring(half.Length - 1);
             Month = month;
             Commodity = new Commodity(half.Substring(0,half.Length-1));

@@ -28,7 +28,7 @@ namespace DataAccessLayer.Utils
 
         public Pillar(String months, String years)
         {
-            if (months.Length == years.Length || months.Length != 12)
+            if (months.Length == years.Length && months.Length == 12)
             {
 
                 _StrategyYearOffset = new int[12];

@@ -40,7 +40,7 @@ namespace DataAccessLayer.Utils
             this.RVIndicator = indicator;
             this.Date = date;
 
-            if (this.ConfigSpread != null)
+            if (!string.IsNullOrEmpty(this.ConfigSpread))
             {
                 this.BuyContract = ParseContract(this.ConfigSpread, ContractType.BUY, date);
                 this.SellContract = ParseContract(this.ConfigSpread, ContractType.SELL, date);
@@ -92,7 +92,7 @@ namespace DataAccessLayer.Utils
         {
             index++;
             TradingDataClassesDataContext db = new TradingDataClassesDataContext();
-            IQueryable<RVSpread> RVSpreads = from p in db.RVSpreads select p;
+            IQueryable<RVSpread> RVSpreads = from p in db.RVSpreads orderby p.orderNumber select p;
 
             if (RVSpreads.Count() > 0)
             {

@@ -24,6 +24,8 @@ namespace DataAccessLayer.Tests
             Value("CLBBTraded", "Rolling Day", "15");
             Value("COBBTraded", "Pillar1", "HJKMNQUVXZFG");
             Value("COBBTraded", "Year1", "000000000011");
+            Value("HOBBTraded", "Pillar1", "GHJKMNQUVXZ");
+            Value("HOBBTraded", "Year1", "0000000000");
         }
 
         static void Value(string ticker, string label, string value)
@@ -55,7 +57,7 @@ namespace DataAccessLayer.Tests
         public void MissingPillarRowsAsTheCodeHandlesThem()
         {
             Assert.Equal("COK4", new ContractPillar("CO", 1, new DateTime(2024, 3, 20)).TradingContract);
-            Assert.Throws<IndexOutOfRangeException>(() => new ContractPillar("NG", 1, new DateTime(2024, 3, 20)));
+            Assert.IsType<InvalidOperationException>(Assert.Throws<Exception>(() => new ContractPillar("NG", 1, new DateTime(2024, 3, 20))).InnerException);
         }
 
         [Fact]
@@ -67,6 +69,7 @@ namespace DataAccessLayer.Tests
             Assert.Equal("J0", block[1, 3]);
             Assert.Equal("F1", block[1, 12]);
             Assert.Equal("G1", block[2, 12]);
+            Assert.Equal("Years and months masks do not correspond", Assert.Throws<Exception>(() => BuildingBlock.Create("HOBBTraded")).Message);
         }
 
         [Fact]
@@ -75,22 +78,23 @@ namespace DataAccessLayer.Tests
             var ctx = new TradingDataClassesDataContext();
             ctx.RVSpreads.DeleteAllOnSubmit(ctx.RVSpreads);
             ctx.SubmitChanges();
+            Assert.Null(new RVCommodity("CLCO", new DateTime(2024, 3, 20), 0, 1.5m).BuyContract.ticker);
             ctx.RVSpreads.InsertOnSubmit(new RVSpread { spreadID = Guid.NewGuid(), name = "Crude pillars", spread = "CL1S-CO1S", leverage = 1m, orderNumber = 2 });
             ctx.SubmitChanges();
             ctx.RVSpreads.InsertOnSubmit(new RVSpread { spreadID = Guid.NewGuid(), name = "Crude", spread = "CLZ4-COF5", leverage = 2m, orderNumber = 1 });
             ctx.SubmitChanges();
 
             Assert.Equal(new[] { "CLZ4COF5", "CL1SCO1S" }, RVCommodity.GetRVList());
-            var pillars = new RVCommodity("CLCO", new DateTime(2024, 3, 20), 0, 1.5m);
+            var pillars = new RVCommodity("CLCO", new DateTime(2024, 3, 20), 1, 1.5m);
             Assert.Equal("CL", pillars.CommodityBUY);
             Assert.Equal("CO", pillars.CommoditySELL);
             Assert.Equal("CL1S-CO1S", pillars.ConfigSpread);
             Assert.Equal("CLK4", pillars.BuyContract.ticker);
             Assert.Equal("COK4", pillars.SellContract.ticker);
             Assert.Equal("CLK4-COK4", pillars.ToString());
-            var plain = new RVCommodity("CLCO", new DateTime(2024, 3, 20), 1, 1.5m);
+            var plain = new RVCommodity("CLCO", new DateTime(2024, 3, 20), 0, 1.5m);
             Assert.Equal("CLZ4-COF5", plain.ToString());
-            Assert.Equal("CLZ4-COF5", plain.readRVSpread("CLCO", 1));
+            Assert.Equal("CL1S-CO1S", plain.readRVSpread("CLCO", 1));
         }
     }
 }

@@ -18,6 +18,7 @@ namespace DataAccessLayer.Tests
             Assert.Equal("Comdty", parser.Contract.Extension);
             Assert.Equal("CLZ4 Comdty", parser.Contract.ToSingleDigitContract());
             Assert.Equal("CLZ14 Comdty", parser.Contract.ToDoubleDigitContract());
+            Assert.Equal("SB1H1", new Contract("SB1H1").ToSingleDigitContract());
         }
 
         [Fact]

@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using DataAccessLayer.ReferenceDB;
 using DataAccessLayer.Utils;
 using DataAccessLayer.Utils.Converters;
 using Xunit;
@@ -107,6 +109,9 @@ namespace DataAccessLayer.Tests
             Assert.Equal("SAF14Z", new BloombergTicker("AAZ4").RICCode);
             Assert.Equal("1FU_SZZF_1412.TCE", new BloombergTicker("IOZ4").RICCode);
             Assert.Equal("LCO_SZ4F5.IP", new BloombergTicker("COZ4-COF5").RICCode);
+
+            Db.Exec("reference", "INSERT INTO exchangeOfcommodities (Commodity, Code, RICExchange) VALUES ('HG', 'CME', NULL)");
+            Assert.Equal(new[] { "HG" }, new ReferenceDataClassesDataContext().ExchangeOfCommodities.Where(t => t.RICExchange == null).Select(t => t.Commodity));
         }
 
         [Fact]

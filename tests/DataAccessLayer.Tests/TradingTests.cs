@@ -66,6 +66,8 @@ namespace DataAccessLayer.Tests
             ClearBaskets();
             Guid id = NewBasket("Gamma", "", "");
             var basket = new Baskets(id);
+            Db.Exec("trading", "UPDATE tblBasketConfig SET heartbeat = NULL");
+            Assert.Equal(-1, basket.GetTickSeconds());
 
             basket.Enable("machine-1");
             Assert.True(new Baskets(id).Basket.enabled);
