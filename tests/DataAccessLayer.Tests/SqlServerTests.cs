@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlClient;
 using System.Linq;
 using DataAccessLayer.Config;
 using DataAccessLayer.ReferenceDB;
@@ -55,8 +56,8 @@ namespace DataAccessLayer.Tests
             int connections = Db.Connections();
             for (int i = 0; i < 3; i++)
             {
-                Assert.ThrowsAny<Exception>(() => Universe.GetComponentsList("carry", "strategies"));
-                Assert.ThrowsAny<Exception>(() => Universe.GetBBList("carry", "strategies"));
+                Assert.Throws<SqlException>(() => Universe.GetComponentsList("carry", "strategies"));
+                Assert.Throws<SqlException>(() => Universe.GetBBList("carry", "strategies"));
             }
             Assert.Equal(connections, Db.Connections());
         }
@@ -72,7 +73,7 @@ namespace DataAccessLayer.Tests
 
             int connections = Db.Connections();
             for (int i = 0; i < 3; i++)
-                Assert.ThrowsAny<Exception>(() => Prices.GetSecurityLastSpecificDate("XAU", "Curncy", new DateTime(2024, 3, 1)));
+                Assert.Throws<SqlException>(() => Prices.GetSecurityLastSpecificDate("XAU", "Curncy", new DateTime(2024, 3, 1)));
             Assert.Equal(connections, Db.Connections());
         }
 
